@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GameManager : MonoBehaviour
+{
+    public bool levelWon;
+
+    public void winLevel()
+    {
+        levelWon = true;
+    }
+}

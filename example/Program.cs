@@ -1,4 +1,3 @@
-// Example: does the engine's part for src/ and prints what the scripts did.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -18,17 +17,13 @@ Torreta torreta = turret.AddComponent<Torreta>();
 torreta.rangeAttack = 10;
 torreta.head = new() { transform = new() { position = new(-3, 0, -4) } };
 torreta.enemySpawn = new() { position = new(0, 1, 1) };
-torreta.enemyPrefab = new();
 Send(torreta, "Start");
 WriteLine($"Torreta Start: range {sphere.radius}");
 Send(torreta, "OnTriggerStay", "Player");
 WriteLine($"Torreta Player: trigger {anim.trigger ?? "none"}");
 Send(torreta, "OnTriggerStay", "PuntodeMira");
 WriteLine($"Torreta PuntodeMira: head {torreta.head.transform.forward}, trigger {anim.trigger}");
-if (anim.trigger == "Disparar")
-{
-    Send(torreta, "disparo");
-}
+Send(torreta, "disparo");
 WriteLine($"Torreta disparo: shot {((Rigidbody)typeof(Torreta).GetField("clone", Private).GetValue(torreta)).transform.position}");
 
 GameObject body = new();
@@ -56,3 +51,6 @@ foreach (string tag in new[] { "Enemigo", "Player" })
     WriteLine($"Winlevel {tag}: video {win.videoplayer.activeSelf}, GUI {win.Gui.activeSelf}, music {win.MusicaDeFondo.activeSelf}, " +
         $"controls {win.controles.activeSelf}, movement {win.characterMove1.enabled}, won {win.gamemanager.levelWon}, scene {SceneManager.loadedScene}");
 }
+SceneManager.loadedScene = 0;
+Send(win, "OnTriggerEnter", "Player");
+WriteLine($"Winlevel again: scene {SceneManager.loadedScene}");

@@ -11,6 +11,7 @@ public class Winlevel : MonoBehaviour
     public GameObject videoplayer;
     public GameObject MusicaDeFondo;
     public CharacterMove1Android characterMove1;
+    bool playing;
 
     private void Start()
     {
@@ -27,9 +28,9 @@ public class Winlevel : MonoBehaviour
 
     private void OnTriggerEnter(Collider other)
     {
-        // Each entry by the Player starts another coroutine.
-        if(other.tag == "Player")
+        if(other.tag == "Player" && !playing)
         {
+            playing = true;
             StartCoroutine(playVideo());
         }
 

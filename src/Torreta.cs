@@ -15,7 +15,6 @@ public class Torreta : MonoBehaviour
         // The sphere trigger's radius comes from rangeAttack, so only objects within that distance
         // reach OnTriggerStay.
         GetComponent<SphereCollider>().radius = rangeAttack;
-        rangeAttack= rangeAttack;
         anim = GetComponent<Animator>();
     }
 
